@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace MyEventAggregatorSeriveTest
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Controls;
+using GenericEventAggregator;
+
+namespace MyEventAggregatorSeriveTest
+{
+    public partial class SubscriberUserControl : UserControl
+    {
+        public SubscriberUserControl()
+        {
+            InitializeComponent();
+            GenericEvent<string> genericEvent = ServicesFactory.EventService.GetEvent<GenericEvent<string>>();
+            Action<EventParameters<string>> onEvent = s =>
+            {
+                // Every string event reaches this handler, so the topic filter keeps other
+                // publishers from overwriting the text.
+                if (s.Topic == "PublisherUserControlEvent")
+                    tblockEventValue.Text = s.Value;
+            };
+            // No unsubscribe is shown, so this handler stays registered.
+            genericEvent.Subscribe(onEvent);
+        }
+    }
+}
