@@ -5,7 +5,7 @@ namespace GenericEventAggregator {
     using Microsoft.Practices.Composite.Wpf.Events;
 
     public static class ServicesFactory {
-        private static EventAggregator eventSerice = null;
+        private static EventAggregator eventService = null;
         private static Object _syncRoot = new Object();
 
         /// <summary>
@@ -16,10 +16,10 @@ namespace GenericEventAggregator {
                 // The lock makes concurrent first calls share one EventAggregator instead of each
                 // creating its own and losing subscriptions.
                 lock(_syncRoot) {
-                    if( null == eventSerice ) {
-                        eventSerice = new EventAggregator();
+                    if( null == eventService ) {
+                        eventService = new EventAggregator();
                     }
-                    return eventSerice;
+                    return eventService;
                 }
             }
         }
@@ -60,13 +60,13 @@ namespace GenericEventAggregator {
             // interface variable goes to a different event than publishing the concrete type.
             var genericEvent = ServicesFactory.EventService.GetEvent<GenericEvent<TEventsubject>>();
 
-            var parars = new EventParameters<TEventsubject> {
+            var parameters = new EventParameters<TEventsubject> {
                 Topic = eventTopic,
                 Value = eventArgs
             };
 
             // The value may be null and is still delivered.
-            genericEvent.Publish(parars);
+            genericEvent.Publish(parameters);
         }
     }
 }
