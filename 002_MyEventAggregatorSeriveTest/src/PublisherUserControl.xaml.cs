@@ -15,7 +15,7 @@ namespace MyEventAggregatorSeriveTest
         {
             // The topic string must match the subscriber's check exactly; a different spelling is
             // delivered but silently ignored.
-            ExtensionServices.PublishEvent<string>("Hello Event Aggregator", "PublisherUserControlEvent");
+            "Hello Event Aggregator".PublishEvent("PublisherUserControlEvent");
         }
     }
 }

@@ -12,7 +12,7 @@ public class EventServiceTests {
         ServicesFactory.EventService.GetEvent<GenericEvent<string>>().Subscribe(first.Add);
         ServicesFactory.EventService.GetEvent<GenericEvent<string>>().Subscribe(second.Add);
 
-        ExtensionServices.PublishEvent<string>("Hello Event Aggregator", "PublisherUserControlEvent");
+        "Hello Event Aggregator".PublishEvent("PublisherUserControlEvent");
         // The topic does not route, and a null value is delivered too.
         ExtensionServices.PublishEvent<string>(null, "AnotherTopic");
 
