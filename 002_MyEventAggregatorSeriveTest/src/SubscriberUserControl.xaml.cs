@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Controls;
 using GenericEventAggregator;
 
@@ -9,16 +8,14 @@ namespace MyEventAggregatorSeriveTest
         public SubscriberUserControl()
         {
             InitializeComponent();
-            GenericEvent<string> genericEvent = ServicesFactory.EventService.GetEvent<GenericEvent<string>>();
-            Action<EventParameters<string>> onEvent = s =>
+            // No unsubscribe is shown, so this handler stays registered.
+            ServicesFactory.EventService.GetEvent<GenericEvent<string>>().Subscribe(s =>
             {
                 // Every string event reaches this handler, so the topic filter keeps other
                 // publishers from overwriting the text.
                 if (s.Topic == "PublisherUserControlEvent")
                     tblockEventValue.Text = s.Value;
-            };
-            // No unsubscribe is shown, so this handler stays registered.
-            genericEvent.Subscribe(onEvent);
+            });
         }
     }
 }
